@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+
+namespace Shell
+{
+    public class StartupApplication : FormApplicationBase
+    { public StartupApplication()
+        {
+            EnableSingleInstance(true);
+
+            UseVisualStyles = true;
+            HandleUnhandledExceptions = true;
+
+            ConnectionSettings.Initialize(StringTables.StringTable.GetString5(), StringTables.StringTable.GetString6(), false);
+
+            ConnectionSettings.Name = StringTables.StringTable.GetString7();
+            ConnectionSettings.Version = StringTables.StringTable.GetString8();
+
+            ConnectionSettings.SetPersistenceMode(StringTables.StringTable.GetString9());
+            // Started last, after every connection setting above has been assigned.
+            AppHost.ServiceController.Start();
+        }
+
+        protected override Form CreateMainForm()
+        {
+            ((ConnectionSettings)GalroNix.AppFramework.AppContextCommonGeneric<SettingsKey>.Default).LoadSettings(GalroNix.WeVideoSurveillance.Startup.Properties.Resources.app);
+            MainWindow mainWindow = new MainWindow();
+            return mainWindow;
+        }
+    }
+}
