@@ -3,7 +3,8 @@ using System.Windows.Forms;
 namespace Shell
 {
     public class StartupApplication : FormApplicationBase
-    { public StartupApplication()
+    {
+        public StartupApplication()
         {
             EnableSingleInstance(true);
 

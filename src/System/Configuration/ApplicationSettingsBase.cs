@@ -6,7 +6,8 @@ namespace System.Configuration
     /// </summary>
     internal class ApplicationSettingsBase :
         GalroNix.Windows.Configuration.ApplicationSettingsBaseCommon
-    { public ApplicationSettingsBase()
+    {
+        public ApplicationSettingsBase()
         {
         }
     }
