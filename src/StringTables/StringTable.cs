@@ -4,7 +4,6 @@ namespace StringTables
     /// Holds a fixed set of UTF-8 strings in one byte array; each accessor decodes its slice on
     /// first use and caches the result.
     /// </summary>
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
     internal class StringTable
     {
         internal static byte[] EncodedData;
