@@ -7,8 +7,5 @@ namespace System.Configuration
     internal class ApplicationSettingsBase :
         GalroNix.Windows.Configuration.ApplicationSettingsBaseCommon
     {
-        public ApplicationSettingsBase()
-        {
-        }
     }
 }
