@@ -25,8 +25,7 @@ namespace Launcher
                 }
                 catch (Exception formatException)
                 {
-                    message = StringTables.StringTable.GetString2();
-                    message = string.Format(message, exception.Message + StringTables.StringTable.GetString3() + formatException.Message);
+                    message = string.Format(StringTables.StringTable.GetString2(), exception.Message + StringTables.StringTable.GetString3() + formatException.Message);
                     caption = StringTables.StringTable.GetString4();
                 }
 

@@ -24,8 +24,7 @@ namespace Shell
         protected override Form CreateMainForm()
         {
             ((ConnectionSettings)GalroNix.AppFramework.AppContextCommonGeneric<SettingsKey>.Default).LoadSettings(GalroNix.WeVideoSurveillance.Startup.Properties.Resources.app);
-            MainWindow mainWindow = new MainWindow();
-            return mainWindow;
+            return new MainWindow();
         }
     }
 }
