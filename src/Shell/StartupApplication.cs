@@ -1,4 +1,6 @@
 using System.Windows.Forms;
+using GalroNix.AppFramework;
+using GalroNix.WeVideoSurveillance.Startup.Properties;
 
 namespace Shell
 {
@@ -23,7 +25,7 @@ namespace Shell
 
         protected override Form CreateMainForm()
         {
-            ((ConnectionSettings)GalroNix.AppFramework.AppContextCommonGeneric<SettingsKey>.Default).LoadSettings(GalroNix.WeVideoSurveillance.Startup.Properties.Resources.app);
+            ((ConnectionSettings)AppContextCommonGeneric<SettingsKey>.Default).LoadSettings(Resources.app);
             return new MainWindow();
         }
     }
