@@ -4,6 +4,9 @@ using GalroNix.WeVideoSurveillance.Startup.Properties;
 
 namespace Launcher
 {
+    /// <summary>
+    /// Entry point: runs the startup application and shows any startup failure in an error dialog.
+    /// </summary>
     static class Program
     {
         [STAThread]

@@ -4,6 +4,10 @@ using GalroNix.WeVideoSurveillance.Startup.Properties;
 
 namespace Shell
 {
+    /// <summary>
+    /// The application that the launcher runs: one instance, its connection settings, and the main
+    /// window loaded with the settings from app.xml.
+    /// </summary>
     public class StartupApplication : FormApplicationBase
     {
         public StartupApplication()
